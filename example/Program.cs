@@ -1,0 +1,15 @@
+using System;
+using Yse;
+
+// Runs each part of the bindings once and prints what it reports. The argument names a sound file.
+class Program {
+  static void Main(string[] args) {
+    using (Pos a = new Pos(1, 2, 2))
+    using (Pos b = new Pos(0.5f)) {
+      Console.WriteLine("a = " + a.asText() + ", length " + a.length());
+      a.MulAssign(2f).AddAssign(b);
+      Console.WriteLine("a * 2 + b = " + a.asText() + ", length " + a.length());
+      Console.WriteLine("a equals (2.5 4.5 4.5): " + a.IsEqual(new Pos(2.5f, 4.5f, 4.5f)));
+    }
+  }
+}
