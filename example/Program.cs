@@ -11,5 +11,19 @@ class Program {
       Console.WriteLine("a * 2 + b = " + a.asText() + ", length " + a.length());
       Console.WriteLine("a equals (2.5 4.5 4.5): " + a.IsEqual(new Pos(2.5f, 4.5f, 4.5f)));
     }
+
+    using (sound s = new sound()) {
+      s.create(args[0]);
+      Console.WriteLine("sound " + args[0] + ": valid " + s.isValid() + ", " + s.length() + " frames");
+      s.play();
+      Console.WriteLine("play: playing " + s.isPlaying());
+      s.pause();
+      Console.WriteLine("pause: paused " + s.isPaused());
+      s.stop();
+      Console.WriteLine("stop: stopped " + s.isStopped());
+      s.volume(0.8f);
+      s.speed(1.5f);
+      Console.WriteLine("volume " + s.volume() + ", speed " + s.speed());
+    }
   }
 }

@@ -11,6 +11,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sndfile.h>
 
 typedef void (*ArgumentNullCallback)(const char *message);
 
@@ -92,3 +93,126 @@ int Pos_IsEqual(Pos *p, const Pos *v) {
 }
 
 int Pos_NotEqual(Pos *p, const Pos *v) { return !Pos_IsEqual(p, v); }
+
+/* ---- channel and sound ---- */
+
+typedef struct { int unused; } channel;
+
+/* A sound created with no channel plays on this one. */
+static channel mainChannel;
+
+channel *new_channel(void) { return calloc(1, sizeof(channel)); }
+void delete_channel(channel *c) { free(c); }
+
+enum { STOPPED, PLAYING, PAUSED };
+
+typedef struct {
+  int valid, ready, looping, streaming, state, relative, doppler, pan2D, occlusion;
+  float volume, spread, speed, size, time;
+  unsigned length;
+  Pos pos;
+  channel *ch;
+  void *dsp;
+} sound;
+
+sound *new_sound(void) {
+  sound *s = calloc(1, sizeof(sound));
+  s->volume = s->speed = s->size = 1;
+  s->ch = &mainChannel;
+  return s;
+}
+
+void delete_sound(sound *s) { free(s); }
+
+static void setUp(sound *s, int valid, unsigned length, channel *ch, int loop, float volume, int streaming) {
+  s->valid = s->ready = valid;
+  s->length = length;
+  s->ch = ch ? ch : &mainChannel;
+  s->looping = loop;
+  s->volume = volume;
+  s->streaming = streaming;
+}
+
+/* A file that libsndfile opens makes the sound valid, its length the file's frames. */
+void sound_create__SWIG_0(sound *s, const char *fileName, channel *ch, int loop, float volume, int streaming) {
+  SF_INFO info = {0};
+  SNDFILE *file = fileName ? sf_open(fileName, SFM_READ, &info) : NULL;
+  if (file) sf_close(file);
+  setUp(s, file != NULL, file ? (unsigned)info.frames : 0, ch, loop, volume, streaming);
+}
+
+void sound_create__SWIG_1(sound *s, const char *f, channel *ch, int loop, float volume) { sound_create__SWIG_0(s, f, ch, loop, volume, 0); }
+void sound_create__SWIG_2(sound *s, const char *f, channel *ch, int loop) { sound_create__SWIG_0(s, f, ch, loop, 1, 0); }
+void sound_create__SWIG_3(sound *s, const char *f, channel *ch) { sound_create__SWIG_0(s, f, ch, 0, 1, 0); }
+void sound_create__SWIG_4(sound *s, const char *f) { sound_create__SWIG_0(s, f, NULL, 0, 1, 0); }
+
+/* A buffer, DSP source or patcher makes the sound valid at once, with no frames of its own. */
+static void createFrom(sound *s, const void *source, channel *ch, int loop, float volume) {
+  if (isNull(source, "null sound source")) return;
+  setUp(s, 1, 0, ch, loop, volume, 0);
+}
+
+#define CREATE_FROM_BUFFER(a, b, c, d) \
+  void sound_create__SWIG_##a(sound *s, void *src, channel *ch, int loop, float v) { createFrom(s, src, ch, loop, v); } \
+  void sound_create__SWIG_##b(sound *s, void *src, channel *ch, int loop) { createFrom(s, src, ch, loop, 1); } \
+  void sound_create__SWIG_##c(sound *s, void *src, channel *ch) { createFrom(s, src, ch, 0, 1); } \
+  void sound_create__SWIG_##d(sound *s, void *src) { createFrom(s, src, NULL, 0, 1); }
+
+#define CREATE_FROM_SOURCE(a, b, c) \
+  void sound_create__SWIG_##a(sound *s, void *src, channel *ch, float v) { createFrom(s, src, ch, 0, v); } \
+  void sound_create__SWIG_##b(sound *s, void *src, channel *ch) { createFrom(s, src, ch, 0, 1); } \
+  void sound_create__SWIG_##c(sound *s, void *src) { createFrom(s, src, NULL, 0, 1); }
+
+CREATE_FROM_BUFFER(5, 6, 7, 8)
+CREATE_FROM_BUFFER(9, 10, 11, 12)
+CREATE_FROM_SOURCE(13, 14, 15)
+CREATE_FROM_SOURCE(16, 17, 18)
+
+int sound_isValid(sound *s) { return s->valid; }
+int sound_isReady(sound *s) { return s->ready; }
+int sound_isStreaming(sound *s) { return s->streaming; }
+unsigned sound_length(sound *s) { return s->length; }
+
+/* The stand-in has no clock: a fade stops the sound at once. */
+void sound_play(sound *s) { s->state = PLAYING; }
+void sound_pause(sound *s) { s->state = PAUSED; }
+void sound_stop(sound *s) { s->state = STOPPED; s->time = 0; }
+void sound_toggle(sound *s) { s->state = s->state == PLAYING ? PAUSED : PLAYING; }
+void sound_restart(sound *s) { s->time = 0; s->state = PLAYING; }
+void sound_fadeAndStop(sound *s, unsigned time) { (void)time; sound_stop(s); }
+int sound_isPlaying(sound *s) { return s->state == PLAYING; }
+int sound_isPaused(sound *s) { return s->state == PAUSED; }
+int sound_isStopped(sound *s) { return s->state == STOPPED; }
+
+#define SOUND_PROPERTY(type, name) \
+  void sound_##name##__SWIG_0(sound *s, type v) { s->name = v; } \
+  type sound_##name##__SWIG_1(sound *s) { return s->name; }
+
+SOUND_PROPERTY(float, spread)
+SOUND_PROPERTY(float, speed)
+SOUND_PROPERTY(float, size)
+SOUND_PROPERTY(float, time)
+SOUND_PROPERTY(int, looping)
+SOUND_PROPERTY(int, relative)
+SOUND_PROPERTY(int, doppler)
+SOUND_PROPERTY(int, pan2D)
+SOUND_PROPERTY(int, occlusion)
+
+void sound_volume__SWIG_0(sound *s, float v, unsigned time) { (void)time; s->volume = v; }
+void sound_volume__SWIG_1(sound *s, float v) { s->volume = v; }
+float sound_volume__SWIG_2(sound *s) { return s->volume; }
+
+void sound_pos__SWIG_0(sound *s, const Pos *v) {
+  if (isNull(v, "null Pos")) return;
+  s->pos = *v;
+}
+
+Pos *sound_pos__SWIG_1(sound *s) { return newPos(s->pos.x, s->pos.y, s->pos.z); }
+
+void sound_moveTo(sound *s, channel *ch) {
+  if (isNull(ch, "null channel")) return;
+  s->ch = ch;
+}
+
+void sound_setDSP(sound *s, void *dsp) { s->dsp = dsp; }
+void *sound_getDSP(sound *s) { return s->dsp; }
