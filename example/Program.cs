@@ -25,5 +25,13 @@ class Program {
       s.speed(1.5f);
       Console.WriteLine("volume " + s.volume() + ", speed " + s.speed());
     }
+
+    using (reverb r = new reverb())
+    using (Pos p = new Pos(5, 0, 5)) {
+      r.create();
+      r.setPosition(p).setSize(20).setPreset(REVERB_PRESET.REVERB_HALL).setDamping(0.6f);
+      Console.WriteLine("reverb at " + r.getPosition().asText() + ", size " + r.getSize() + ", room size "
+        + r.getRoomSize() + ", damping " + r.getDamping() + ", dry " + r.getDry() + ", wet " + r.getWet());
+    }
   }
 }

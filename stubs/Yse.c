@@ -216,3 +216,92 @@ void sound_moveTo(sound *s, channel *ch) {
 
 void sound_setDSP(sound *s, void *dsp) { s->dsp = dsp; }
 void *sound_getDSP(sound *s) { return s->dsp; }
+
+/* ---- reverb ---- */
+
+typedef struct {
+  int global, valid, active;
+  Pos pos;
+  float size, rollOff, roomSize, damping, dry, wet, modulationFrequency, modulationWidth;
+  int reflectionTime[4];
+  float reflectionGain[4];
+} reverb;
+
+reverb *new_reverb__SWIG_0(int global) {
+  reverb *r = calloc(1, sizeof(reverb));
+  r->global = global;
+  return r;
+}
+
+reverb *new_reverb__SWIG_1(void) { return new_reverb__SWIG_0(0); }
+void delete_reverb(reverb *r) { free(r); }
+void reverb_create(reverb *r) { r->valid = 1; }
+int reverb_isValid(reverb *r) { return r->valid; }
+
+reverb *reverb_setPosition(reverb *r, const Pos *v) {
+  if (isNull(v, "null Pos")) return NULL;
+  r->pos = *v;
+  return r;
+}
+
+Pos *reverb_getPosition(reverb *r) { return newPos(r->pos.x, r->pos.y, r->pos.z); }
+
+#define REVERB_PROPERTY(type, name, field) \
+  reverb *reverb_set##name(reverb *r, type v) { r->field = v; return r; } \
+  type reverb_get##name(reverb *r) { return r->field; }
+
+REVERB_PROPERTY(float, Size, size)
+REVERB_PROPERTY(float, RollOff, rollOff)
+REVERB_PROPERTY(int, Active, active)
+REVERB_PROPERTY(float, RoomSize, roomSize)
+REVERB_PROPERTY(float, Damping, damping)
+
+reverb *reverb_setDryWetBalance(reverb *r, float dry, float wet) {
+  r->dry = dry;
+  r->wet = wet;
+  return r;
+}
+
+float reverb_getDry(reverb *r) { return r->dry; }
+float reverb_getWet(reverb *r) { return r->wet; }
+
+reverb *reverb_setModulation(reverb *r, float frequency, float width) {
+  r->modulationFrequency = frequency;
+  r->modulationWidth = width;
+  return r;
+}
+
+float reverb_getModulationFrequency(reverb *r) { return r->modulationFrequency; }
+float reverb_getModulationWidth(reverb *r) { return r->modulationWidth; }
+
+/* Four reflection slots: an index outside them is ignored on set and reads 0. */
+static int isSlot(int i) { return i >= 0 && i < 4; }
+
+reverb *reverb_setReflection(reverb *r, int i, int time, float gain) {
+  if (isSlot(i)) {
+    r->reflectionTime[i] = time;
+    r->reflectionGain[i] = gain;
+  }
+  return r;
+}
+
+int reverb_getReflectionTime(reverb *r, int i) { return isSlot(i) ? r->reflectionTime[i] : 0; }
+float reverb_getReflectionGain(reverb *r, int i) { return isSlot(i) ? r->reflectionGain[i] : 0; }
+
+/* Room size, damping, dry and wet of each REVERB_PRESET, in its order: the stand-in's own choice. */
+static const float presets[][4] = {
+  {0, 0, 1, 0},              /* REVERB_OFF */
+  {0.5f, 0.5f, 0.6f, 0.4f},  /* REVERB_GENERIC */
+  {0.3f, 0.7f, 0.7f, 0.3f},  /* REVERB_ROOM */
+  {0.8f, 0.4f, 0.5f, 0.5f},  /* REVERB_HALL */
+  {1, 0.2f, 0.4f, 0.6f},     /* REVERB_CAVE */
+};
+
+reverb *reverb_setPreset(reverb *r, int preset) {
+  if (preset >= 0 && preset < (int)(sizeof presets / sizeof presets[0])) {
+    r->roomSize = presets[preset][0];
+    r->damping = presets[preset][1];
+    reverb_setDryWetBalance(r, presets[preset][2], presets[preset][3]);
+  }
+  return r;
+}
