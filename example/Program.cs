@@ -33,5 +33,17 @@ class Program {
       Console.WriteLine("reverb at " + r.getPosition().asText() + ", size " + r.getSize() + ", room size "
         + r.getRoomSize() + ", damping " + r.getDamping() + ", dry " + r.getDry() + ", wet " + r.getWet());
     }
+
+    using (patcher p = new patcher())
+    using (pHandle number = new pHandle(p.CreateObject("float")))
+    using (pHandle osc = new pHandle(p.CreateObject("~sine"))) {
+      p.Connect(number, 0, osc, 0);
+      number.SetFloatData(0, 440f);
+      foreach (pHandle h in new[] { number, osc }) {
+        Console.WriteLine("object " + h.GetID() + " " + h.GetName() + ": " + h.GetInputs() + " inlets, outlet "
+          + h.OutputDataType(0) + ", value '" + h.GetGuiValue() + "', " + h.GetConnections(0) + " connections");
+      }
+      Console.WriteLine("connection: object " + number.GetConnectionTarget(0, 0) + " inlet " + number.GetConnectionTargetInlet(0, 0));
+    }
   }
 }

@@ -465,5 +465,11 @@ class YsePINVOKE {
   [DllImport("Yse")]
   public static extern void delete_patcher(HandleRef jarg1);
 
+  [DllImport("Yse")]
+  public static extern IntPtr patcher_CreateObject(HandleRef jarg1, string jarg2);
+
+  [DllImport("Yse")]
+  public static extern void patcher_Connect(HandleRef jarg1, HandleRef jarg2, uint jarg3, HandleRef jarg4, uint jarg5);
+
 }
 }

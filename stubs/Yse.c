@@ -305,3 +305,180 @@ reverb *reverb_setPreset(reverb *r, int preset) {
   }
   return r;
 }
+
+/* ---- patcher ----
+ * A patcher owns its objects and frees them with itself; each new object gets the next ID in it,
+ * 1, 2, 3 ... An object whose type starts with '~' is an audio object: one inlet, which is a DSP
+ * input, and one outlet of type BUFFER. Any other object has two inlets, neither a DSP input, and
+ * one outlet, whose type is that of the last data it received, INVALID before any. A pin that does
+ * not exist is no DSP input and of type INVALID, and data sent to it is ignored. An object keeps
+ * the last data it received as its GUI value text, and its GUI properties as key-value pairs.
+ * Connect adds a connection to the outlet of `from` when both pins exist; as every object has one
+ * outlet, its connections are that outlet's. A pHandle points at an object and owns nothing.
+ */
+
+enum { INVALID, BANG, INT, FLOAT, LIST, BUFFER };
+
+typedef struct property { char *key, *value; struct property *next; } property;
+typedef struct { unsigned target, inlet; } connection;
+
+typedef struct pObject {
+  unsigned id;
+  char *type, *params, *guiValue;
+  int outType;
+  property *properties;
+  connection *connections;
+  unsigned connectionCount;
+  struct pObject *next;
+} pObject;
+
+typedef struct { pObject *objects; unsigned lastId; } patcher;
+typedef struct { pObject *obj; } pHandle;
+
+patcher *new_patcher(void) { return calloc(1, sizeof(patcher)); }
+
+void delete_patcher(patcher *p) {
+  while (p->objects) {
+    pObject *o = p->objects;
+    p->objects = o->next;
+    while (o->properties) {
+      property *g = o->properties;
+      o->properties = g->next;
+      free(g->key); free(g->value); free(g);
+    }
+    free(o->type); free(o->params); free(o->guiValue); free(o->connections); free(o);
+  }
+  free(p);
+}
+
+static int isAudio(const pObject *o) { return o->type[0] == '~'; }
+
+pObject *patcher_CreateObject(patcher *p, const char *type) {
+  if (isNull(type, "null type")) return NULL;
+  pObject *o = calloc(1, sizeof(pObject));
+  o->id = ++p->lastId;
+  o->type = strdup(type);
+  o->params = strdup("");
+  o->guiValue = strdup("");
+  o->outType = isAudio(o) ? BUFFER : INVALID;
+  o->next = p->objects;
+  p->objects = o;
+  return o;
+}
+
+pHandle *new_pHandle(pObject *o) {
+  pHandle *h = malloc(sizeof(pHandle));
+  h->obj = o;
+  return h;
+}
+
+void delete_pHandle(pHandle *h) { free(h); }
+
+int pHandle_GetInputs(pHandle *h) { return isAudio(h->obj) ? 1 : 2; }
+int pHandle_GetOutputs(pHandle *h) { (void)h; return 1; }
+static int hasInlet(pHandle *h, unsigned i) { return i < (unsigned)pHandle_GetInputs(h); }
+static int hasOutlet(pHandle *h, unsigned i) { return i < (unsigned)pHandle_GetOutputs(h); }
+int pHandle_IsDSPInput(pHandle *h, unsigned i) { return isAudio(h->obj) && hasInlet(h, i); }
+int pHandle_OutputDataType(pHandle *h, unsigned pin) { return hasOutlet(h, pin) ? h->obj->outType : INVALID; }
+
+char *pHandle_Type(pHandle *h) { return strdup(h->obj->type); }
+unsigned pHandle_GetID(pHandle *h) { return h->obj->id; }
+char *pHandle_GetParams(pHandle *h) { return strdup(h->obj->params); }
+char *pHandle_GetGuiValue(pHandle *h) { return strdup(h->obj->guiValue); }
+
+char *pHandle_GetName(pHandle *h) {
+  pObject *o = h->obj;
+  char *name = malloc(strlen(o->type) + strlen(o->params) + 2);
+  strcpy(name, o->type);
+  if (*o->params) {
+    strcat(name, " ");
+    strcat(name, o->params);
+  }
+  return name;
+}
+
+static void replace(char **field, const char *text) {
+  free(*field);
+  *field = strdup(text);
+}
+
+void pHandle_SetParams(pHandle *h, const char *args) {
+  if (isNull(args, "null params")) return;
+  replace(&h->obj->params, args);
+}
+
+static void receive(pHandle *h, unsigned inlet, int type, const char *text) {
+  if (!hasInlet(h, inlet)) return;
+  replace(&h->obj->guiValue, text);
+  if (!isAudio(h->obj)) h->obj->outType = type;
+}
+
+void pHandle_SetBang(pHandle *h, unsigned inlet) { receive(h, inlet, BANG, "bang"); }
+
+void pHandle_SetIntData(pHandle *h, unsigned inlet, int value) {
+  char text[16];
+  snprintf(text, sizeof text, "%d", value);
+  receive(h, inlet, INT, text);
+}
+
+void pHandle_SetFloatData(pHandle *h, unsigned inlet, float value) {
+  char text[32];
+  snprintf(text, sizeof text, "%g", value);
+  receive(h, inlet, FLOAT, text);
+}
+
+void pHandle_SetListData(pHandle *h, unsigned inlet, const char *value) {
+  if (isNull(value, "null list")) return;
+  receive(h, inlet, LIST, value);
+}
+
+static property *findProperty(pObject *o, const char *key) {
+  property *g = o->properties;
+  while (g && strcmp(g->key, key)) g = g->next;
+  return g;
+}
+
+void pHandle_SetGuiProperty(pHandle *h, const char *key, const char *value) {
+  if (isNull(key, "null key") || isNull(value, "null value")) return;
+  property *g = findProperty(h->obj, key);
+  if (!g) {
+    g = calloc(1, sizeof(property));
+    g->key = strdup(key);
+    g->next = h->obj->properties;
+    h->obj->properties = g;
+  }
+  replace(&g->value, value);
+}
+
+char *pHandle_GetGuiProperty(pHandle *h, const char *key) {
+  if (isNull(key, "null key")) return NULL;
+  property *g = findProperty(h->obj, key);
+  return strdup(g ? g->value : "");
+}
+
+void patcher_Connect(patcher *p, pHandle *from, unsigned outlet, pHandle *to, unsigned inlet) {
+  (void)p;
+  if (isNull(from, "null from") || isNull(to, "null to")) return;
+  if (!hasOutlet(from, outlet) || !hasInlet(to, inlet)) return;
+  pObject *o = from->obj;
+  o->connections = realloc(o->connections, (o->connectionCount + 1) * sizeof(connection));
+  o->connections[o->connectionCount++] = (connection){to->obj->id, inlet};
+}
+
+unsigned pHandle_GetConnections(pHandle *h, unsigned outlet) {
+  return hasOutlet(h, outlet) ? h->obj->connectionCount : 0;
+}
+
+static connection *findConnection(pHandle *h, unsigned outlet, unsigned c) {
+  return c < pHandle_GetConnections(h, outlet) ? &h->obj->connections[c] : NULL;
+}
+
+unsigned pHandle_GetConnectionTarget(pHandle *h, unsigned outlet, unsigned c) {
+  connection *k = findConnection(h, outlet, c);
+  return k ? k->target : 0;
+}
+
+unsigned pHandle_GetConnectionTargetInlet(pHandle *h, unsigned outlet, unsigned c) {
+  connection *k = findConnection(h, outlet, c);
+  return k ? k->inlet : 0;
+}
