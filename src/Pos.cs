@@ -46,8 +46,7 @@ public class Pos : IDisposable {
       YsePINVOKE.Pos_x_set(swigCPtr, value);
     } 
     get {
-      float ret = YsePINVOKE.Pos_x_get(swigCPtr);
-      return ret;
+      return YsePINVOKE.Pos_x_get(swigCPtr);
     } 
   }
 
@@ -56,8 +55,7 @@ public class Pos : IDisposable {
       YsePINVOKE.Pos_y_set(swigCPtr, value);
     } 
     get {
-      float ret = YsePINVOKE.Pos_y_get(swigCPtr);
-      return ret;
+      return YsePINVOKE.Pos_y_get(swigCPtr);
     } 
   }
 
@@ -66,8 +64,7 @@ public class Pos : IDisposable {
       YsePINVOKE.Pos_z_set(swigCPtr, value);
     } 
     get {
-      float ret = YsePINVOKE.Pos_z_get(swigCPtr);
-      return ret;
+      return YsePINVOKE.Pos_z_get(swigCPtr);
     } 
   }
 
@@ -75,51 +72,42 @@ public class Pos : IDisposable {
   /// The returned Pos does not own its native object, so disposing it never frees memory.
   /// </summary>
   public Pos zero() {
-    Pos ret = new Pos(YsePINVOKE.Pos_zero(swigCPtr), false);
-    return ret;
+    return new Pos(YsePINVOKE.Pos_zero(swigCPtr), false);
   }
 
   public Pos set(float r) {
-    Pos ret = new Pos(YsePINVOKE.Pos_set__SWIG_0(swigCPtr, r), false);
-    return ret;
+    return new Pos(YsePINVOKE.Pos_set__SWIG_0(swigCPtr, r), false);
   }
 
   public Pos set(float x, float y, float z) {
-    Pos ret = new Pos(YsePINVOKE.Pos_set__SWIG_1(swigCPtr, x, y, z), false);
-    return ret;
+    return new Pos(YsePINVOKE.Pos_set__SWIG_1(swigCPtr, x, y, z), false);
   }
 
   public float length() {
-    float ret = YsePINVOKE.Pos_length(swigCPtr);
-    return ret;
+    return YsePINVOKE.Pos_length(swigCPtr);
   }
 
   public string asText() {
-    string ret = YsePINVOKE.Pos_asText(swigCPtr);
-    return ret;
+    return YsePINVOKE.Pos_asText(swigCPtr);
   }
 
   /// <summary>
   /// Like zero and set, the arithmetic methods return a non-owning Pos, which allows chaining.
   /// </summary>
   public Pos AddAssign(float r) {
-    Pos ret = new Pos(YsePINVOKE.Pos_AddAssign__SWIG_0(swigCPtr, r), false);
-    return ret;
+    return new Pos(YsePINVOKE.Pos_AddAssign__SWIG_0(swigCPtr, r), false);
   }
 
   public Pos SubAssign(float r) {
-    Pos ret = new Pos(YsePINVOKE.Pos_SubAssign__SWIG_0(swigCPtr, r), false);
-    return ret;
+    return new Pos(YsePINVOKE.Pos_SubAssign__SWIG_0(swigCPtr, r), false);
   }
 
   public Pos MulAssign(float r) {
-    Pos ret = new Pos(YsePINVOKE.Pos_MulAssign__SWIG_0(swigCPtr, r), false);
-    return ret;
+    return new Pos(YsePINVOKE.Pos_MulAssign__SWIG_0(swigCPtr, r), false);
   }
 
   public Pos DivAssign(float r) {
-    Pos ret = new Pos(YsePINVOKE.Pos_DivAssign__SWIG_0(swigCPtr, r), false);
-    return ret;
+    return new Pos(YsePINVOKE.Pos_DivAssign__SWIG_0(swigCPtr, r), false);
   }
 
   /// <summary>

@@ -69,13 +69,11 @@ public class reverb : IDisposable {
   /// dispose it when done.
   /// </summary>
   public Pos getPosition() {
-    Pos ret = new Pos(YsePINVOKE.reverb_getPosition(swigCPtr), true);
-    return ret;
+    return new Pos(YsePINVOKE.reverb_getPosition(swigCPtr), true);
   }
 
   public reverb setSize(float value) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setSize(swigCPtr, value), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setSize(swigCPtr, value), false);
   }
 
   public float getSize() {
@@ -83,8 +81,7 @@ public class reverb : IDisposable {
   }
 
   public reverb setRollOff(float value) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setRollOff(swigCPtr, value), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setRollOff(swigCPtr, value), false);
   }
 
   public float getRollOff() {
@@ -92,8 +89,7 @@ public class reverb : IDisposable {
   }
 
   public reverb setActive(bool value) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setActive(swigCPtr, value), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setActive(swigCPtr, value), false);
   }
 
   public bool getActive() {
@@ -101,8 +97,7 @@ public class reverb : IDisposable {
   }
 
   public reverb setRoomSize(float value) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setRoomSize(swigCPtr, value), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setRoomSize(swigCPtr, value), false);
   }
 
   public float getRoomSize() {
@@ -110,8 +105,7 @@ public class reverb : IDisposable {
   }
 
   public reverb setDamping(float value) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setDamping(swigCPtr, value), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setDamping(swigCPtr, value), false);
   }
 
   public float getDamping() {
@@ -122,8 +116,7 @@ public class reverb : IDisposable {
   /// Dry and wet are set together but read back separately through getDry and getWet.
   /// </summary>
   public reverb setDryWetBalance(float dry, float wet) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setDryWetBalance(swigCPtr, dry, wet), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setDryWetBalance(swigCPtr, dry, wet), false);
   }
 
   public float getWet() {
@@ -135,8 +128,7 @@ public class reverb : IDisposable {
   }
 
   public reverb setModulation(float frequency, float width) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setModulation(swigCPtr, frequency, width), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setModulation(swigCPtr, frequency, width), false);
   }
 
   public float getModulationFrequency() {
@@ -152,8 +144,7 @@ public class reverb : IDisposable {
   /// and getReflectionGain.
   /// </summary>
   public reverb setReflection(int reflection, int time, float gain) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setReflection(swigCPtr, reflection, time, gain), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setReflection(swigCPtr, reflection, time, gain), false);
   }
 
   public int getReflectionTime(int reflection) {
@@ -169,8 +160,7 @@ public class reverb : IDisposable {
   /// enumeration.
   /// </summary>
   public reverb setPreset(REVERB_PRESET value) {
-    reverb ret = new reverb(YsePINVOKE.reverb_setPreset(swigCPtr, (int)value), false);
-    return ret;
+    return new reverb(YsePINVOKE.reverb_setPreset(swigCPtr, (int)value), false);
   }
 
 }

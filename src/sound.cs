@@ -159,8 +159,7 @@ public class sound : IDisposable {
   /// dispose.
   /// </summary>
   public Pos pos() {
-    Pos ret = new Pos(YsePINVOKE.sound_pos__SWIG_1(swigCPtr), true);
-    return ret;
+    return new Pos(YsePINVOKE.sound_pos__SWIG_1(swigCPtr), true);
   }
 
   public void spread(float value) {
